@@ -1,0 +1,69 @@
+using System;
+using System.Collections.Generic;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using GEST_BUS.Model;
+//para manejar el mapa subgurim
+using Subgurim.Controles;
+//para peticiones json-geocode
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+
+
+namespace GEST_BUS
+{
+    public partial class GeneradorRutas : System.Web.UI.Page
+    {
+        protected void TextBox1_TextChanged(object sender, EventArgs e)
+        {
+            // The handler only runs its work on postbacks, when the box's text has been sent back.
+            if (this.Page.IsPostBack)
+            {
+                    // The address list is created anew on every change, so it holds only the
+                    // address entered in this event.
+                    oLstPuntosPasoString = new List<string>();
+
+                    string url = "http://maps.googleapis.com/maps/api/geocode/json?sensor=true&region=es&address=";
+                    url += txtPuntoPaso1.Text;
+
+                    var json = new Uri(url).GetDynamicJsonObject();
+
+                    RutaPuntosPaso pp = new RutaPuntosPaso();
+                    // The first geocoding result is taken as the waypoint; a reply with an empty
+                    // results array makes this indexing throw.
+                    pp.latitud = Convert.ToString(json.results[0].geometry.location.lat);
+                    pp.longitud = Convert.ToString(json.results[0].geometry.location.lng);
+                    oLstPuntosPaso.Add(pp);
+
+                    String sPP = txtPuntoPaso1.Text;
+                    oLstPuntosPasoString.Add(sPP);
+
+                    pintarPP(json.results[0].geometry.location.lat, json.results[0].geometry.location.lng);
+
+                    // The second waypoint box appears only after the first address has been
+                    // geocoded and marked.
+                    txtPuntoPaso2.Visible = true;
+            }
+            
+        }
+
+        
+
+        protected void pintarPP(double lat, double lng)
+        { 
+            //Generamos un punto de latitud y longitud, y mediante GIcon y GMarkerOptions se genera un marcador en el mapa
+            GLatLng glaPuntoPaso = new GLatLng(lat, lng);
+            GIcon giconMarca = new GIcon();
+            GMarkerOptions gmkoPuntoPaso = new GMarkerOptions();
+            gmkoPuntoPaso.icon = giconMarca;
+            giconMarca.markerIconOptions =  new MarkerIconOptions(50, 50, System.Drawing.Color.Red);
+
+            GMarker pin = new GMarker(glaPuntoPaso, gmkoPuntoPaso);
+
+            // Each call adds another red 50x50 marker to the map.
+            GMap1.Add(pin);
+        }
+    }
+}

@@ -1,0 +1,44 @@
+using System;
+using System.Web.UI;
+using System.ServiceModel;
+using Telerik.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web;
+
+using System.Web.Script.Serialization;
+using Newtonsoft.Json;
+using System.Net.NetworkInformation;
+using System.Web.Services;
+using GEST_BUS.Model;
+
+namespace GEST_BUS
+{
+    public partial class GeneradorRutas : System.Web.UI.Page
+    {
+        /// <summary>
+        /// Runs when the third waypoint field changes. It adds one entry to both oLstPuntosPaso and
+        /// oLstPuntosPasoString, so the two lists stay aligned by index.
+        /// </summary>
+        protected void txtPuntoPaso3_TextChanged(object sender, EventArgs e)
+        {
+            if (this.Page.IsPostBack)
+            {
+
+                string targetURI = "http://maps.googleapis.com/maps/api/geocode/json?sensor=true&region=es&address=";
+                // The raw address text is appended to the query string without encoding. An empty
+                // results array makes results[0] throw.
+                dynamic wc = new Uri(targetURI + txtPuntoPaso3.Text).GetDynamicJsonObject();
+                RutaPuntosPaso puntopaso3 = new RutaPuntosPaso();
+                puntopaso3.latitud = Convert.ToString(wc.results[0].geometry.location.lat);
+                puntopaso3.longitud = Convert.ToString(wc.results[0].geometry.location.lng);
+                oLstPuntosPaso.Add(puntopaso3);
+                oLstPuntosPasoString.Add(txtPuntoPaso3.Text);
+                pintarPP(wc.results[0].geometry.location.lat, wc.results[0].geometry.location.lng);
+                // The fourth field is shown only after the third point has been stored and drawn.
+                txtPuntoPaso4.Visible = true;
+
+            
+            }
+        }
+    }
+}

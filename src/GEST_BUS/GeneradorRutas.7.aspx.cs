@@ -1,0 +1,48 @@
+using GEST_BUS.DAO;
+using GEST_BUS.Model;
+using GEST_BUS.Util;
+using GMap.NET;
+using GMap.NET.WindowsPresentation;
+using Microsoft.CSharp.RuntimeBinder;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using System;
+using System.Device.Location;
+using System.Web;
+using System.Web.Services;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+
+
+namespace GEST_BUS
+{
+    public partial class GeneradorRutas : System.Web.UI.Page
+    {
+
+        /// <summary>
+        /// Handles the fourth waypoint field: geocodes its text, records the point and its address,
+        /// draws it and reveals the fifth field.
+        /// </summary>
+        protected void txtPuntoPaso4_TextChanged(object sender, EventArgs e)
+        {
+            if (Page.IsPostBack)
+            {
+                String uriBase = "http://maps.googleapis.com/maps/api/geocode/json?sensor=true&region=es&address=";
+                // The raw field text is appended to the query string, so the first result of the
+                // geocoding response decides the stored point.
+                dynamic coordenadasPuntoPaso = new Uri(uriBase + txtPuntoPaso4.Text).GetDynamicJsonObject();
+                RutaPuntosPaso oRutaPuntosPaso = new RutaPuntosPaso();
+                // Only results[0] is read; an address with no results fails here before anything
+                // is added to either list.
+                oRutaPuntosPaso.latitud = Convert.ToString(coordenadasPuntoPaso.results[0].geometry.location.lat);
+                oRutaPuntosPaso.longitud = Convert.ToString(coordenadasPuntoPaso.results[0].geometry.location.lng);
+                // Coordinates and address text are added as a pair so both lists stay
+                // index-aligned.
+                oLstPuntosPaso.Add(oRutaPuntosPaso);
+                oLstPuntosPasoString.Add(txtPuntoPaso4.Text);
+                pintarPP(coordenadasPuntoPaso.results[0].geometry.location.lat, coordenadasPuntoPaso.results[0].geometry.location.lng);
+                txtPuntoPaso5.Visible = true;
+            }
+        }
+    }
+}

@@ -1,0 +1,56 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using GMaps;
+using GMaps.Geometry;
+using GEST_BUS.Datos;
+using GEST_BUS.Model;
+using System.Collections.Generic;
+using Telerik.Web.UI;
+using System.Data.SqlClient;
+using GEST_BUS.GestorFlotas;
+using GEST_BUS.AccesoBBDD;
+
+namespace GEST_BUS
+{
+    public partial class GeneradorRutas : System.Web.UI.Page
+    {
+        private GestorFlotasSoapClient oServicio = new GestorFlotasSoapClient();
+        
+        /// <summary>
+        /// List que almacena los distintos Puntos de Paso de la Ruta
+        /// </summary>
+        private static List<RutaPuntosPaso> oLstPuntosPaso = new List<RutaPuntosPaso>();
+        private static int idRuta = 0;
+
+        public GeneradorRutas()
+        {
+        }
+
+        protected void txtPuntoPaso6_TextChanged(object sender, EventArgs e)
+        {
+            if (this.Page.IsPostBack)
+            {
+                string cCadena1 = "http://maps.googleapis.com/maps/api/geocode/json?sensor=true&region=es&address=";
+                dynamic oCadenaDinamica = new Uri(cCadena1.ToString()+this.txtPuntoPaso6.Text).GetDynamicJsonObject();
+
+                RutaPuntosPaso oRutaPuntosPaso = new RutaPuntosPaso();
+                // Only the first geocoding result is used. When the service returns no results,
+                // indexing results[0] throws.
+                oRutaPuntosPaso.latitud = Convert.ToString(oCadenaDinamica.results[0].geometry.location.lat);
+                oRutaPuntosPaso.longitud = Convert.ToString(oCadenaDinamica.results[0].geometry.location.lng);
+                // The point and its address text are appended together, so the same index in both
+                // lists refers to the same waypoint. Keep these two adds paired.
+                oLstPuntosPaso.Add(oRutaPuntosPaso);
+                oLstPuntosPasoString.Add(txtPuntoPaso6.Text);
+                // The map receives the raw lat/lng values, while the stored point keeps them as
+                // strings.
+                pintarPP(this.txtPuntoPaso6.Text, oCadenaDinamica.results[0].geometry.location.lat, oCadenaDinamica.results[0].geometry.location.lng);
+            }
+        }//protected void txtPuntoPaso6_TextChanged(object sender, EventArgs e)    
+    }//public partial class GeneradorRutas : System.Web.UI.Page
+}//namespace GEST_BUS
