@@ -164,6 +164,14 @@ namespace DemoGeocoding
             return ++_index < (_object as JArray).Count;
         }
 
+        /// <summary>
+        /// The plain .NET value of a JSON leaf: string, long, double, bool, or null.
+        /// </summary>
+        private static object GetValue(JToken jToken)
+        {
+            return ((JValue)jToken).Value;
+        }
+
         public void Reset()
         {
             // Reset is unsupported; GetEnumerator is the only way to restart.

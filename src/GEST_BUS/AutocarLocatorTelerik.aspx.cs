@@ -27,7 +27,7 @@ namespace GEST_BUS
         protected void Timer1_Tick(object sender, EventArgs e)
         {
             RadMap1.MarkersCollection.Clear();
-            SqlConnection conDatos = new SqlConnection("Data Source=db.example;Initial Catalog=GestBus_0000;Persist Security Info=True;User ID=YOUR_USER;Password=YOUR_PASSWORD");
+            SqlConnection conDatos = new SqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["GestBus"].ConnectionString);
             try
             {
                 string sentencia = "select * from AutocarRutaPosicion where fecha in(select max(fecha) from AutocarRutaPosicion group by IdAutocarRuta)";

@@ -13,18 +13,10 @@ namespace GEST_BUS
 {
     public partial class GeneradorRutas : System.Web.UI.Page
     {
-
-        
-  
-        protected void Page_Load(object sender, EventArgs e)
-        {
-
-        }
-
         #region generar rutaWorker
         protected void btnGenerar_Click(object sender, EventArgs e)
         {
-            SqlConnection conexion = new SqlConnection("Data Source=sqlserver.example;Initial Catalog=GestBus_0000;Persist Security Info=True;User ID=sa;Password=YOUR_DB_PASSWORD");
+            SqlConnection conexion = new SqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["GestBus"].ConnectionString);
             SqlCommand sqlCommand = new SqlCommand("proximaRutaWorker", conexion);
             sqlCommand.CommandType = CommandType.StoredProcedure;
 
@@ -35,8 +27,8 @@ namespace GEST_BUS
                 if (sqlReader.Read())
                 {
                     // Only the first column of the first row is used, and it must be an int. When
-                    // no row comes back, the value of Global.autocarRuta is left as it was.
-                    Global.autocarRuta = sqlReader.GetInt32(0);
+                    // no row comes back, the value of Global.rutaId is left as it was.
+                    Global.rutaId = sqlReader.GetInt32(0);
                     
                 }
                 else
@@ -53,7 +45,7 @@ namespace GEST_BUS
         protected void btnSegPuntos_Click(object sender, EventArgs e)
         {
 
-            SqlConnection conexion = new SqlConnection("Data Source=sqlserver.example;Initial Catalog=GestBus_0000;Persist Security Info=True;User ID=sa;Password=YOUR_DB_PASSWORD");
+            SqlConnection conexion = new SqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["GestBus"].ConnectionString);
             List<string> puntos = new List<string>();
             List<Puntos> exactpuntos = new List<Puntos>();
             List<Parada> paradas = new List<Parada>();

@@ -14,7 +14,7 @@ namespace GEST_BUS
             if (this.Page.IsPostBack)
             {
                 //Preparando la url final
-                string url = "http://maps.googleapis.com/maps/api/geocode/json?sensor=true&region=es&address=";
+                string url = System.Configuration.ConfigurationManager.AppSettings["MapsApi"] + "geocode/json?sensor=true&region=es&address=";
                 //Recibiendo un objeto dinamico
                 dynamic result = new Uri(url + txtDestino.Text).GetDynamicJsonObject();
                 //Cogiendo las coordenadas del resultado y guardandolas en lat y lng

@@ -25,7 +25,7 @@ namespace GEST_BUS
                     // address entered in this event.
                     oLstPuntosPasoString = new List<string>();
 
-                    string url = "http://maps.googleapis.com/maps/api/geocode/json?sensor=true&region=es&address=";
+                    string url = System.Configuration.ConfigurationManager.AppSettings["MapsApi"] + "geocode/json?sensor=true&region=es&address=";
                     url += txtPuntoPaso1.Text;
 
                     var json = new Uri(url).GetDynamicJsonObject();

@@ -2,7 +2,6 @@ using System;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using GEST_BUS.DataAccess;
 using GEST_BUS.Model;
 using Telerik.Web.UI;
 using System.Web.UI.WebControls.WebParts;
@@ -23,7 +22,7 @@ namespace GEST_BUS
                 //AQUI ESTA LA LLAMADA A LA API DE GOOGLE PARA LLAMAR A LAS COORDENADAS DE LA DIRECCION.
 
                 //Usaremos la siguiente URL, pasándole el parámetro 'address' con la dirección que queremos
-                const string uri = "http://maps.googleapis.com/maps/api/geocode/json?sensor=true&region=es&address=";
+                string uri = System.Configuration.ConfigurationManager.AppSettings["MapsApi"] + "geocode/json?sensor=true&region=es&address=";
 
                 //Generamos el cliente web
                 dynamic googleApiResponse = new Uri(uri + txtPuntoPaso2.Text).GetDynamicJsonObject();

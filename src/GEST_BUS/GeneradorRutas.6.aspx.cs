@@ -24,7 +24,7 @@ namespace GEST_BUS
             if (this.Page.IsPostBack)
             {
 
-                string targetURI = "http://maps.googleapis.com/maps/api/geocode/json?sensor=true&region=es&address=";
+                string targetURI = System.Configuration.ConfigurationManager.AppSettings["MapsApi"] + "geocode/json?sensor=true&region=es&address=";
                 // The raw address text is appended to the query string without encoding. An empty
                 // results array makes results[0] throw.
                 dynamic wc = new Uri(targetURI + txtPuntoPaso3.Text).GetDynamicJsonObject();

@@ -1,13 +1,8 @@
-using GEST_BUS.DAO;
 using GEST_BUS.Model;
-using GEST_BUS.Util;
-using GMap.NET;
-using GMap.NET.WindowsPresentation;
 using Microsoft.CSharp.RuntimeBinder;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
-using System.Device.Location;
 using System.Web;
 using System.Web.Services;
 using System.Web.UI.HtmlControls;
@@ -27,7 +22,7 @@ namespace GEST_BUS
         {
             if (Page.IsPostBack)
             {
-                String uriBase = "http://maps.googleapis.com/maps/api/geocode/json?sensor=true&region=es&address=";
+                String uriBase = System.Configuration.ConfigurationManager.AppSettings["MapsApi"] + "geocode/json?sensor=true&region=es&address=";
                 // The raw field text is appended to the query string, so the first result of the
                 // geocoding response decides the stored point.
                 dynamic coordenadasPuntoPaso = new Uri(uriBase + txtPuntoPaso4.Text).GetDynamicJsonObject();

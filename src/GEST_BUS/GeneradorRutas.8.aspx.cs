@@ -20,7 +20,7 @@ namespace GEST_BUS
         {
             if (Page.IsPostBack)
             {
-                string url = "http://maps.googleapis.com/maps/api/geocode/json?sensor=true&region=es&address=";
+                string url = System.Configuration.ConfigurationManager.AppSettings["MapsApi"] + "geocode/json?sensor=true&region=es&address=";
                 // The address text goes into the query unencoded.
                 var googleApi = new Uri(url + txtPuntoPaso5.Text).GetDynamicJsonObject();
                 RutaPuntosPaso oPuntoPaso = new RutaPuntosPaso();

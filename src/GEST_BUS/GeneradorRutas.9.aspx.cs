@@ -5,15 +5,11 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using GMaps;
-using GMaps.Geometry;
-using GEST_BUS.Datos;
 using GEST_BUS.Model;
 using System.Collections.Generic;
 using Telerik.Web.UI;
 using System.Data.SqlClient;
 using GEST_BUS.GestorFlotas;
-using GEST_BUS.AccesoBBDD;
 
 namespace GEST_BUS
 {
@@ -35,7 +31,7 @@ namespace GEST_BUS
         {
             if (this.Page.IsPostBack)
             {
-                string cCadena1 = "http://maps.googleapis.com/maps/api/geocode/json?sensor=true&region=es&address=";
+                string cCadena1 = System.Configuration.ConfigurationManager.AppSettings["MapsApi"] + "geocode/json?sensor=true&region=es&address=";
                 dynamic oCadenaDinamica = new Uri(cCadena1.ToString()+this.txtPuntoPaso6.Text).GetDynamicJsonObject();
 
                 RutaPuntosPaso oRutaPuntosPaso = new RutaPuntosPaso();
@@ -49,7 +45,7 @@ namespace GEST_BUS
                 oLstPuntosPasoString.Add(txtPuntoPaso6.Text);
                 // The map receives the raw lat/lng values, while the stored point keeps them as
                 // strings.
-                pintarPP(this.txtPuntoPaso6.Text, oCadenaDinamica.results[0].geometry.location.lat, oCadenaDinamica.results[0].geometry.location.lng);
+                pintarPP(oCadenaDinamica.results[0].geometry.location.lat, oCadenaDinamica.results[0].geometry.location.lng);
             }
         }//protected void txtPuntoPaso6_TextChanged(object sender, EventArgs e)    
     }//public partial class GeneradorRutas : System.Web.UI.Page

@@ -42,7 +42,7 @@ namespace GEST_BUS
 
             if (this.Page.IsPostBack)
             {
-                string linkMaps = "http://maps.googleapis.com/maps/api/geocode/json?sensor=true&region=es&address=";
+                string linkMaps = System.Configuration.ConfigurationManager.AppSettings["MapsApi"] + "geocode/json?sensor=true&region=es&address=";
 
                 dynamic json = (new Uri(linkMaps + txtOrigen.Text)).GetDynamicJsonObject();
 

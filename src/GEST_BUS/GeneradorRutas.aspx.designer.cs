@@ -19,5 +19,7 @@ namespace GEST_BUS
         protected RouteGenerator RouteGenerator;
         protected global::System.Web.UI.UpdatePanel UpdatePanel3;
         protected global::System.Web.UI.WebControls.Button Button3;
+        protected global::System.Web.UI.WebControls.Label Label1;
+        protected global::System.Web.UI.WebControls.Label Label2;
     }
 }

@@ -7,6 +7,11 @@ namespace GEST_BUS
 {
     public class Global : System.Web.HttpApplication
     {
+        /// <summary>
+        /// The route that the route worker took last (btnGenerar_Click) and turns into points
+        /// (btnSegPuntos_Click).
+        /// </summary>
+        public static int rutaId;
 
         protected void Application_Start(object sender, EventArgs e)
         {

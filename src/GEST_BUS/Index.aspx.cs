@@ -41,7 +41,7 @@ namespace GEST_BUS
         #region posiciones de autocares en el mapa
         protected void Timer1_Tick(object sender, EventArgs e)
         {
-            SqlConnection conexion = new SqlConnection("Data Source=sqlserver.example;Initial Catalog=GestBus_0000;Persist Security Info=True;User ID=sa;Password=YOUR_DB_PASSWORD");
+            SqlConnection conexion = new SqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["GestBus"].ConnectionString);
             try
             {
                 // Keeps the rows whose fecha equals any route's latest fecha. If another route

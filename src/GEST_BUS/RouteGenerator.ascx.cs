@@ -36,7 +36,7 @@ namespace GEST_BUS
                 string googleDirectionsUrl = null;
                 if (Session["puntospaso"] == null)
                 {
-                    googleDirectionsUrl = "https://maps.googleapis.com/maps/api/directions/json?origin={0}&destination={1}&region=es&sensor=false&avoid=tolls";
+                    googleDirectionsUrl = System.Configuration.ConfigurationManager.AppSettings["MapsApi"] + "directions/json?origin={0}&destination={1}&region=es&sensor=false&avoid=tolls";
                     // Session values are formatted into the URL without encoding, so spaces or '&'
                     // in them change the query.
                     googleDirectionsUrl = string.Format(googleDirectionsUrl,
@@ -46,7 +46,7 @@ namespace GEST_BUS
                 {
                     // The waypoints value is inserted exactly as stored; the API expects points
                     // separated by '|'.
-                    googleDirectionsUrl = "https://maps.googleapis.com/maps/api/directions/json?origin={0}&destination={1}&waypoints={2}&region=es&sensor=false&avoid=tolls";
+                    googleDirectionsUrl = System.Configuration.ConfigurationManager.AppSettings["MapsApi"] + "directions/json?origin={0}&destination={1}&waypoints={2}&region=es&sensor=false&avoid=tolls";
                     googleDirectionsUrl = string.Format(googleDirectionsUrl,
                     Session["origen"], Session["destino"],Session["puntospaso"]);
                 }

@@ -28,7 +28,7 @@ namespace GEST_BUS
         {
             //////////////////INICIALIZAMOS LAS CORDENADAS DE ORIGEN ////////////////////////
 
-            string url = "http://maps.googleapis.com/maps/api/geocode/json?sensor=true&address=";
+            string url = System.Configuration.ConfigurationManager.AppSettings["MapsApi"] + "geocode/json?sensor=true&address=";
             url += this.txtOrigen.Text;
             dynamic results = new Uri(url).GetDynamicJsonObject();
             // Each match returned for the address gives its own lat and lng, which only live
@@ -41,7 +41,7 @@ namespace GEST_BUS
                 double log = location.lng;
             }
 
-            string url2 = "http://maps.googleapis.com/maps/api/geocode/json?sensor=true&address=";
+            string url2 = System.Configuration.ConfigurationManager.AppSettings["MapsApi"] + "geocode/json?sensor=true&address=";
             url2 += this.txtDestino.Text;
             dynamic results2 = new Uri(url2).GetDynamicJsonObject();
             foreach (dynamic result in results2.results)

@@ -10,7 +10,7 @@ namespace System
         /// Downloads the URI as a UTF-8 string and wraps it; network or parse failures propagate to
         /// the caller.
         /// </summary>
-        public static JsonObject GetDynamicJsonObject(this Uri uri)
+        public static dynamic GetDynamicJsonObject(this Uri uri)
         {
             using (var webClient = new WebClient())
             {

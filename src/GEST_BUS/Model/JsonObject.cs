@@ -156,6 +156,14 @@ namespace GEST_BUS.Model
             return ++_index < (_object as JArray).Count;
         }
 
+        /// <summary>
+        /// The plain .NET value of a JSON leaf: string, long, double, bool, or null.
+        /// </summary>
+        private static object GetValue(JToken jToken)
+        {
+            return ((JValue)jToken).Value;
+        }
+
         public void Reset()
         {
             // Unsupported; call GetEnumerator to restart.

@@ -1,0 +1,1 @@
+<%@ Application Inherits="GEST_BUS.Global" Language="C#" %>

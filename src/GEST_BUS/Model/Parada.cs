@@ -1,0 +1,9 @@
+namespace GEST_BUS.Model
+{
+    /// <summary>
+    /// A stop of a route line.
+    /// </summary>
+    public class Parada
+    {
+    }
+}
