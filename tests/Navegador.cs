@@ -81,6 +81,22 @@ namespace Tests
                 .First(n => n == id || n.EndsWith("$" + id));
         }
 
+        /// <summary>The text of the control with that ID, from its start to the end of the page: a list, not the form above it.</summary>
+        public string Lista(string id)
+        {
+            int desde = Html.IndexOf("id=\"ctl00_ContentPlaceHolder1_" + id + "\"", StringComparison.Ordinal);
+            return desde < 0 ? "" : HttpUtility.HtmlDecode(Html.Substring(desde));
+        }
+
+        /// <summary>The full name of the control with that ID in the last list row that shows the text.</summary>
+        public string EnFila(string texto, string id)
+        {
+            int desde = Math.Max(Html.LastIndexOf(texto, StringComparison.Ordinal), Html.LastIndexOf(HttpUtility.HtmlEncode(texto), StringComparison.Ordinal));
+            if (desde < 0) throw new InvalidOperationException("No row shows " + texto);
+            Match m = new Regex("name=\"([^\"]*\\$" + Regex.Escape(id) + ")\"").Match(Html, desde);
+            return HttpUtility.HtmlDecode(m.Groups[1].Value);
+        }
+
         public string Valor(string id)
         {
             return Campos()[Nombre(id)];
