@@ -65,6 +65,12 @@ namespace Tests
             return Post(todo);
         }
 
+        /// <summary>Clicks an image button, which posts where it was clicked.</summary>
+        public Navegador ClickImagen(string nombre)
+        {
+            return Post(new Dictionary<string, string> { { nombre + ".x", "5" }, { nombre + ".y", "5" } });
+        }
+
         /// <summary>What __doPostBack(target, argument) does in the browser.</summary>
         public Navegador Evento(string target, string argument = "", Dictionary<string, string> cambios = null)
         {

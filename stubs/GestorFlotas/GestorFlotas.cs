@@ -47,7 +47,15 @@ namespace GestorFlotasStub
             DataTable tabla = new DataTable(nombre);
             using (SqliteConnection con = Abrir())
             using (IDataReader reader = Comando(con, sql, valores).ExecuteReader())
-                tabla.Load(reader);
+            {
+                for (int i = 0; i < reader.FieldCount; i++) tabla.Columns.Add(reader.GetName(i), reader.GetFieldType(i));
+                while (reader.Read())
+                {
+                    object[] fila = new object[reader.FieldCount];
+                    reader.GetValues(fila);
+                    tabla.Rows.Add(fila);
+                }
+            }
             return tabla;
         }
 
