@@ -9,7 +9,8 @@ namespace GEST_BUS
 {
     public partial class Agenda : System.Web.UI.Page
     {
-        private int idEventoModificar;
+        /// <summary>The picked event, kept in view state until "Modificar este evento" saves it.</summary>
+        private int idEventoModificar { get { return Convert.ToInt32(ViewState["idEventoModificar"]); } set { ViewState["idEventoModificar"] = value; } }
         private string titulo;
         private string descripcion;
         private Color colorFondo;
@@ -57,7 +58,7 @@ namespace GEST_BUS
                 }
                 else if (hiddenTipoEvento.Value == "1")
                 {
-                    bool resultado = oServicio.modificarEventoAgenda(idEventoModificar, titulo, descripcion,inicio, fin, color);
+                    bool resultado = oServicio.modificarEventoAgenda(idEventoModificar, txtTituloEvento.Text, txtDescripcion.Text, datFechaDesde.SelectedDate.Value, datFechaHasta.SelectedDate.Value, color);
 
                     if (resultado == true)
                     {

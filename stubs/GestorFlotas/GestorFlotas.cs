@@ -274,7 +274,8 @@ namespace GestorFlotasStub
         // ---- Autocar-Ruta ----
 
         private const string Detalle = "a.Matricula || ' ' || IFNULL(m.Nombre, '') || ' ' || a.Modelo";
-        private const string AutocarRutas = " FROM AutocarRuta ar LEFT JOIN Autocar a ON a.IdAutocar = ar.IdAutocar LEFT JOIN Marca m ON m.IdMarca = a.IdMarca LEFT JOIN Ruta r ON r.IdRuta = ar.IdRuta LEFT JOIN Usuario u ON u.IdUsuario = ar.IdUsuario";
+        private const string Uniones = " LEFT JOIN Autocar a ON a.IdAutocar = ar.IdAutocar LEFT JOIN Marca m ON m.IdMarca = a.IdMarca LEFT JOIN Ruta r ON r.IdRuta = ar.IdRuta LEFT JOIN Usuario u ON u.IdUsuario = ar.IdUsuario";
+        private const string AutocarRutas = " FROM AutocarRuta ar" + Uniones;
 
         /// <summary>Nombre says date, coach and route.</summary>
         [WebMethod]
@@ -322,7 +323,7 @@ namespace GestorFlotasStub
         public DataTable getEventosAutocarRuta()
         {
             return Tabla("Eventos", "SELECT e.IdEventoAutocarRuta, e.Fecha || ' · ' || " + Detalle + " || ' · ' || r.Nombre || ' · ' || e.Estado AS Evento FROM EventoAutocarRuta e LEFT JOIN AutocarRuta ar ON ar.IdAutocarRuta = e.IdAutocarRuta"
-                + AutocarRutas.Substring(AutocarRutas.IndexOf(" LEFT JOIN Autocar ")) + " ORDER BY e.Fecha DESC, e.IdEventoAutocarRuta DESC");
+                + Uniones + " ORDER BY e.Fecha DESC, e.IdEventoAutocarRuta DESC");
         }
 
         // ---- Agenda ----

@@ -46,11 +46,12 @@ namespace Telerik.Web.UI
     {
         private List<Appointment> citas = new List<Appointment>();
 
-        public string DataKeyField { get; set; }
-        public string DataSubjectField { get; set; }
-        public string DataDescriptionField { get; set; }
-        public string DataStartField { get; set; }
-        public string DataEndField { get; set; }
+        // The data fields are kept across postbacks, since a page sets them on its first load only.
+        public string DataKeyField { get { return (string)ViewState["DataKeyField"]; } set { ViewState["DataKeyField"] = value; } }
+        public string DataSubjectField { get { return (string)ViewState["DataSubjectField"]; } set { ViewState["DataSubjectField"] = value; } }
+        public string DataDescriptionField { get { return (string)ViewState["DataDescriptionField"]; } set { ViewState["DataDescriptionField"] = value; } }
+        public string DataStartField { get { return (string)ViewState["DataStartField"]; } set { ViewState["DataStartField"] = value; } }
+        public string DataEndField { get { return (string)ViewState["DataEndField"]; } set { ViewState["DataEndField"] = value; } }
         public object DataSource { get; set; }
 
         public event SchedulerEventHandler AppointmentClick;
@@ -90,6 +91,12 @@ namespace Telerik.Web.UI
                 citas.Remove(cita);
                 if (AppointmentDelete != null) AppointmentDelete(this, new AppointmentDeleteEventArgs(cita));
             }
+        }
+
+        protected override void OnPreRender(EventArgs e)
+        {
+            base.OnPreRender(e);
+            Page.ClientScript.GetPostBackEventReference(this, "");
         }
 
         protected override object SaveViewState()
