@@ -21,9 +21,10 @@ namespace GEST_BUS
             // The handler only runs its work on postbacks, when the box's text has been sent back.
             if (this.Page.IsPostBack)
             {
-                    // The address list is created anew on every change, so it holds only the
-                    // address entered in this event.
+                    // Both lists start anew with the first stop, so they hold only this route's
+                    // stops and stay aligned by index.
                     oLstPuntosPasoString = new List<string>();
+                    oLstPuntosPaso.Clear();
 
                     string url = System.Configuration.ConfigurationManager.AppSettings["MapsApi"] + "geocode/json?sensor=true&region=es&address=";
                     url += txtPuntoPaso1.Text;

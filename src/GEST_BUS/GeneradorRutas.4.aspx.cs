@@ -37,14 +37,18 @@ namespace GEST_BUS
 
             oServicio.insertarPuntoPaso(idRuta, latFinal.ToString(), lngFinal.ToString());
 
+            // The saved route's stops are not carried into the next one.
+            oLstPuntosPasoString = null;
+            oLstPuntosPaso.Clear();
             GMap1.Visible = false;
         }
         /// <summary>
         /// Joins the waypoint strings with "|" and drops the trailing separator, so ["a","b"]
-        /// becomes "a|b".
+        /// becomes "a|b". With no stops it gives null.
         /// </summary>
         private string parse(List<string> oLstPuntosPasoString)
         {
+            if (oLstPuntosPasoString == null || oLstPuntosPasoString.Count == 0) return null;
             String cadena = null;
             for (int i = 0; i < oLstPuntosPasoString.Count; i++)
             {

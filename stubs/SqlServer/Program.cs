@@ -129,6 +129,9 @@ namespace SqlServerStub
             foreach (byte[] d in datos) r.Write(d, 0, d.Length);
         }
 
+        /// <summary>SQL_Latin1_General_CP1_CI_AS.</summary>
+        private static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
+
         private static void LoginAck(MemoryStream r)
         {
             byte[] nombre = Encoding.Unicode.GetBytes("GestBus");
@@ -139,6 +142,13 @@ namespace SqlServerStub
             r.WriteByte((byte)(nombre.Length / 2));
             r.Write(nombre, 0, nombre.Length);
             r.Write(new byte[] { 15, 0, 0x07, 0xD0 }, 0, 4);
+            // ENVCHANGE: the default collation, which SqlClient needs to send string parameters.
+            r.WriteByte(0xE3);
+            Escribir(r, (short)(1 + 1 + Collation.Length + 1));
+            r.WriteByte(7);
+            r.WriteByte((byte)Collation.Length);
+            r.Write(Collation, 0, Collation.Length);
+            r.WriteByte(0);
             Done(r, 0xFD, 0, 0);
         }
 
@@ -169,12 +179,13 @@ namespace SqlServerStub
                 parametros.Add(new KeyValuePair<string, object>(nombre, Valor(m, ref pos)));
             }
             procedimiento = procedimiento.Split('.').Last().Trim('[', ']');
-            Dictionary<string, object> valores = parametros.ToDictionary(p => p.Key, p => p.Value);
+            IEnumerable<KeyValuePair<string, object>> valores = parametros;
             string sql;
             if (procedimiento.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
             {
+                // The statement and the parameter declarations, then the parameters themselves.
                 sql = (string)parametros[0].Value;
-                valores = parametros.Skip(2).ToDictionary(p => p.Key, p => p.Value);
+                valores = parametros.Skip(2);
             }
             else
             {
@@ -185,7 +196,7 @@ namespace SqlServerStub
                 }
                 if (sql == null) throw new InvalidOperationException("Could not find stored procedure '" + procedimiento + "'.");
             }
-            Ejecutar(db, sql, valores, r, true);
+            Ejecutar(db, sql, valores.ToDictionary(p => p.Key, p => p.Value), r, true);
         }
 
         /// <summary>Reads one RPC parameter value of the types that SqlClient sends for these calls.</summary>
@@ -280,7 +291,7 @@ namespace SqlServerStub
                     Escribir(r, (short)1);
                     r.WriteByte(0xE7);
                     Escribir(r, unchecked((short)0xFFFF));
-                    r.Write(new byte[] { 0x09, 0x04, 0xD0, 0x00, 0x34 }, 0, 5);
+                    r.Write(Collation, 0, Collation.Length);
                 }
                 byte[] nombre = Encoding.Unicode.GetBytes(nombres[c]);
                 r.WriteByte((byte)nombres[c].Length);
