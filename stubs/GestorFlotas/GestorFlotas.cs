@@ -71,7 +71,7 @@ namespace GestorFlotasStub
 
         private static string Fecha(string texto)
         {
-            return DateTime.Parse(texto, CultureInfo.CurrentCulture).ToString(Iso, CultureInfo.InvariantCulture);
+            return Fecha(DateTime.Parse(texto, CultureInfo.CurrentCulture));
         }
 
         private static string Fecha(DateTime fecha)
