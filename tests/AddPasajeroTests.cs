@@ -29,6 +29,11 @@ namespace Tests
             Assert.Contains("Luis Viajero · 87654321X · Huete", n.Lista("DataList1"));
             Assert.Equal(new DateTime(1991, 2, 3), Navegador.Sql("SELECT FechaNacimiento FROM Pasajero WHERE Nombre = 'Luis Viajero'"));
 
+            // After the change is saved, the next passenger typed into the form is a new one.
+            n.Click("btnGuardar", new Dictionary<string, string> { { n.Nombre("txtNombre"), "Eva Siguiente" }, { n.Nombre("txtLocalidad"), "Uclés" } });
+            Assert.Contains("Luis Viajero · 87654321X · Huete", n.Lista("DataList1"));
+            Assert.Contains("Eva Siguiente · 87654321X · Uclés", n.Lista("DataList1"));
+
             n.Click(n.EnFila("Luis Viajero", "btnEliminar"));
             Assert.DoesNotContain("Luis Viajero", n.Lista("DataList1"));
         }
@@ -43,6 +48,10 @@ namespace Tests
             n.Click(n.EnFila("Marta Busca", "btnEditar")).Click("btnLimpiar");
             Assert.Equal("", n.Valor("txtNombre"));
             Assert.Equal("", n.Valor("RadDatePicker1"));
+
+            n.Click("btnGuardar", new Dictionary<string, string> { { n.Nombre("txtNombre"), "Sin Fecha" } });
+            Assert.Contains("ERROR AL GUARDAR EL PASAJERO", n.Html);
+            Assert.Equal(0L, Navegador.Sql("SELECT count(*) FROM Pasajero WHERE Nombre = 'Sin Fecha'"));
         }
 
         [Fact]
@@ -56,6 +65,9 @@ namespace Tests
             long idPasajero = (long)Navegador.Sql("SELECT IdPasajero FROM Pasajero WHERE Nombre = 'Rosa Ruta'");
             n.Get(Navegador.Web + "AddPasajero.aspx");
             Assert.Contains("Ruta  Madrid - Cuenca", n.Lista("DataList1"));
+            n.Click("btnLimpiar").Click(n.EnFila("Rosa Ruta", "btnAniadirRuta"));
+            Assert.Contains("SELECCIONE UNA RUTA PARA EL PASAJERO", n.Html);
+            Assert.Equal(0L, Navegador.Sql("SELECT count(*) FROM PasajeroAutocarRuta WHERE IdPasajero = @p0", idPasajero));
 
             string combo = n.EnFila("Rosa Ruta", "cbAutocarRuta1");
             n.Evento(combo, "", new Dictionary<string, string> { { combo, idAutocarRuta.ToString() } });

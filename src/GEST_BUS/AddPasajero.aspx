@@ -15,6 +15,7 @@
         <asp:Button ID="btnLimpiar" runat="server" Text="Limpiar" OnClick="btnLimpiar_Click" />
         <asp:Button ID="btnGuardar" runat="server" Text="Guardar" OnClick="btnGuardar_Click" />
     </fieldset>
+    <asp:Label ID="lblError" runat="server" EnableViewState="false" />
     <asp:TextBox ID="txtBuscar" runat="server" />
     <asp:Button ID="btnBuscar" runat="server" Text="Buscar" OnClick="btnBuscar_Click" />
     <asp:DataList ID="DataList1" runat="server">

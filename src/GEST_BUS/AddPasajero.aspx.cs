@@ -81,8 +81,7 @@ namespace GEST_BUS
             }
             catch
             {
-
-
+                lblError.Text = "ERROR AL ELIMINAR EL PASAJERO";
             }
         }
 
@@ -105,10 +104,11 @@ namespace GEST_BUS
                 DataList1.DataSource = oServicio.LstPasajeros();
 
                 DataList1.DataBind();
+                Session["Editar"] = false;
             }
             catch (Exception ex)
             {
-
+                lblError.Text = "ERROR AL GUARDAR EL PASAJERO";
             }
         }
 
@@ -121,7 +121,7 @@ namespace GEST_BUS
             }
             catch (Exception ex)
             {
-
+                lblError.Text = "ERROR AL BUSCAR PASAJEROS";
             }
         }
 
@@ -132,6 +132,11 @@ namespace GEST_BUS
             {
                 Button btnBtn = (Button)sender;
                 int codigoPasajero = Convert.ToInt32(btnBtn.CommandArgument);
+                if (Convert.ToString(Session["IdAutocarRuta"]) == "")
+                {
+                    lblError.Text = "SELECCIONE UNA RUTA PARA EL PASAJERO";
+                    return;
+                }
                 int idAutocarRuta = Convert.ToInt32(Session["IdAutocarRuta"]);
 
                 oServicio.insertarPasajero_RutaAutocar(codigoPasajero, idAutocarRuta);           

@@ -27,5 +27,7 @@ namespace GEST_BUS
         protected global::System.Web.UI.WebControls.TextBox txtEmail;
 
         protected global::System.Web.UI.WebControls.TextBox txtBuscar;
+
+        protected global::System.Web.UI.WebControls.Label lblError;
     }
 }

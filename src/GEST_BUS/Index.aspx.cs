@@ -87,6 +87,10 @@ namespace GEST_BUS
             catch
             {
             }
+            finally
+            {
+                conexion.Close();
+            }
         }
         #endregion
 
