@@ -34,6 +34,13 @@ namespace Tests
             for (int i = 1; i <= 6; i++)
             {
                 Assert.DoesNotContain("txtPuntoPaso" + (i + 1), n.Html);
+                if (i == 1 || i >= 5)
+                {
+                    // A place that the geocoder does not know adds no stop.
+                    Escribir(n, "txtPuntoPaso" + i, "Atlantis");
+                    Assert.DoesNotContain("data-icon=\"Red\"", n.Html);
+                    Assert.DoesNotContain("txtPuntoPaso" + (i + 1), n.Html);
+                }
                 Escribir(n, "txtPuntoPaso" + i, paradas[i - 1]);
                 Assert.Equal(1, Regex.Matches(n.Html, "<div class=\"gmarker\"[^>]*data-icon=\"Red\"").Count);
                 if (i < 6) Assert.Contains("txtPuntoPaso" + (i + 1), n.Html);
@@ -54,9 +61,22 @@ namespace Tests
         }
 
         [Fact]
+        public void TwoUsersBuildTheirOwnRoutesAtTheSameTime()
+        {
+            Navegador a = Navegador.Admin().Get(Navegador.Web + "GeneradorRutas.aspx"), b = Navegador.Admin().Get(Navegador.Web + "GeneradorRutas.aspx");
+            Escribir(a, "txtOrigen", "Sevilla");
+            Escribir(Escribir(Escribir(b, "txtOrigen", "Cuenca"), "txtDestino", "Madrid"), "txtPuntoPaso1", "Alcalá de Henares");
+            Escribir(a, "txtDestino", "Toledo").Click("Button3");
+            long ruta = (long)Navegador.Sql("SELECT IdRuta FROM Ruta WHERE Nombre = 'Ruta  Sevilla - Toledo'");
+            Assert.Equal("37.3891 39.86283", Navegador.Sql("SELECT group_concat(Latitud, ' ') FROM (SELECT Latitud FROM PuntoPaso WHERE IdRuta = @p0 ORDER BY IdPuntoPaso)", ruta));
+        }
+
+        [Fact]
         public void SavesARouteWithoutStops()
         {
             Navegador n = Navegador.Admin().Get(Navegador.Web + "GeneradorRutas.aspx");
+            // Directions asked for before any route is built: the service finds none, and says so.
+            Assert.Contains("Unable to get location from google", n.Click("RouteGenerator$Button1").Html);
             Escribir(Escribir(n, "txtOrigen", "Barcelona"), "txtDestino", "Valencia").Click("Button3");
             long ruta = (long)Navegador.Sql("SELECT IdRuta FROM Ruta WHERE Nombre = 'Ruta  Barcelona - Valencia'");
             Assert.Equal(2L, Navegador.Sql("SELECT count(*) FROM PuntoPaso WHERE IdRuta = @p0", ruta));

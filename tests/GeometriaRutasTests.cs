@@ -46,8 +46,7 @@ namespace Tests
         {
             Posicion origen = P(40, -3), destino = P(40.02, -3);
             List<Posicion> corto = GeneradorRutas.fFormatingInputCoordenadas(origen, destino, 500, new List<Posicion> { P(40.0001, -3) });
-            Assert.Same(origen, corto[0]);
-            Assert.All(corto.Skip(1), p => Assert.Same(destino, p));
+            Assert.Equal(new[] { origen, destino }, corto);
 
             List<Posicion> largo = GeneradorRutas.fFormatingInputCoordenadas(origen, destino, 500, new List<Posicion> { P(40.01, -3) });
             Assert.Equal(5, largo.Count);
@@ -60,17 +59,23 @@ namespace Tests
         {
             Assert.Equal(3, GeneradorRutas.MedioMetrosStyle(P(40, -3), P(40.01, -3), 200, 1000).Count);
             Assert.Single(GeneradorRutas.MedioMetrosStyle(P(40, -3), P(40.01, -3), 600, 1000));
+            Assert.All(GeneradorRutas.MedioMetrosStyle(P(40, -3), P(40.01, -3), 200, 1000), p =>
+            {
+                Assert.InRange(p.lat, 39.99, 40.02);
+                Assert.InRange(p.@long, -3.01, -2.99);
+            });
             List<Posicion> primeros = GeneradorRutas.PrimerMediaMetrosStyle(P(40, -3), P(40.01, -3), 100, 250);
             Assert.Equal(3, primeros.Count);
             Assert.NotEqual(primeros[0].lat, primeros[1].lat);
         }
 
         [Fact]
-        public void DeleteEmptyLeavesTheCallersListAndTheMapsLinkIsEncoded()
+        public void DeleteEmptyDropsRepeatedLatitudesFromTheCallersListAndTheMapsLinkIsEncoded()
         {
-            List<Posicion> lista = new List<Posicion> { P(40, -3), P(40, -4), P(41, -3) };
+            Posicion a = P(40, -3), b = P(40, -4), c = P(41, -3);
+            List<Posicion> lista = new List<Posicion> { a, b, c };
             GeneradorRutas.DeleteEmpty(lista);
-            Assert.Equal(3, lista.Count);
+            Assert.Equal(new[] { b, c }, lista);
             Assert.Equal("3e1s40.1%2C-3.5+x!7m1!1s&x", GeneradorRutas.formatarTiempoEspacial("40.1", "-3.5 x"));
         }
     }

@@ -16,26 +16,28 @@ namespace GEST_BUS
         #region generar rutaWorker
         protected void btnGenerar_Click(object sender, EventArgs e)
         {
-            SqlConnection conexion = new SqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["GestBus"].ConnectionString);
-            SqlCommand sqlCommand = new SqlCommand("proximaRutaWorker", conexion);
-            sqlCommand.CommandType = CommandType.StoredProcedure;
-
-            conexion.Open();
-
-            using (SqlDataReader sqlReader = sqlCommand.ExecuteReader())
+            using (SqlConnection conexion = new SqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["GestBus"].ConnectionString))
             {
-                if (sqlReader.Read())
+                SqlCommand sqlCommand = new SqlCommand("proximaRutaWorker", conexion);
+                sqlCommand.CommandType = CommandType.StoredProcedure;
+
+                conexion.Open();
+
+                using (SqlDataReader sqlReader = sqlCommand.ExecuteReader())
                 {
-                    // Only the first column of the first row is used, and it must be an int. When
-                    // no row comes back, the value of Global.rutaId is left as it was.
-                    Global.rutaId = sqlReader.GetInt32(0);
+                    if (sqlReader.Read())
+                    {
+                        // Only the first column of the first row is used, and it must be an int. When
+                        // no row comes back, the value of Global.rutaId is left as it was.
+                        Global.rutaId = sqlReader.GetInt32(0);
                     
-                }
-                else
-                {
-                    // Console output is not shown on a web page, so an empty result leaves no
-                    // visible trace.
-                    Console.WriteLine("No rows found.");
+                    }
+                    else
+                    {
+                        // Console output is not shown on a web page, so an empty result leaves no
+                        // visible trace.
+                        Console.WriteLine("No rows found.");
+                    }
                 }
             }
         }
@@ -45,97 +47,98 @@ namespace GEST_BUS
         protected void btnSegPuntos_Click(object sender, EventArgs e)
         {
 
-            SqlConnection conexion = new SqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["GestBus"].ConnectionString);
-            List<string> puntos = new List<string>();
-            List<Puntos> exactpuntos = new List<Puntos>();
-            List<Parada> paradas = new List<Parada>();
-            string cadena;
+            using (SqlConnection conexion = new SqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["GestBus"].ConnectionString))
+            {
+                List<string> puntos = new List<string>();
+                List<Puntos> exactpuntos = new List<Puntos>();
+                List<Parada> paradas = new List<Parada>();
+                string cadena;
             
-            conexion.Open();
+                conexion.Open();
 
-            // Column 2 of each RutaLinea row must hold a string of points in the form GetPuntos
-            // parses.
-            string sql = "select * from RutaLinea where idRuta=@idRuta";
-            SqlCommand cmd = new SqlCommand(sql, conexion);
-            cmd.Parameters.AddWithValue("@idRuta", Global.rutaId);
-            using (SqlDataReader reader = cmd.ExecuteReader())
-            {
-                while (reader.Read())
+                // Column 2 of each RutaLinea row must hold a string of points in the form GetPuntos
+                // parses.
+                string sql = "select * from RutaLinea where idRuta=@idRuta";
+                SqlCommand cmd = new SqlCommand(sql, conexion);
+                cmd.Parameters.AddWithValue("@idRuta", Global.rutaId);
+                using (SqlDataReader reader = cmd.ExecuteReader())
                 {
-                    cadena = reader.GetString(2);
-                    puntos.Add(cadena);
+                    while (reader.Read())
+                    {
+                        cadena = reader.GetString(2);
+                        puntos.Add(cadena);
+                    }
                 }
-            }
 
-            for (int i = 0; i < puntos.Count; i++)
-            {
-                Puntos p = new Puntos();
-                p.puntos = GetPuntos(puntos[i]);
-                exactpuntos.Add(p);
-            }
+                for (int i = 0; i < puntos.Count; i++)
+                {
+                    Puntos p = new Puntos();
+                    p.puntos = GetPuntos(puntos[i]);
+                    exactpuntos.Add(p);
+                }
             
-            List<Posicion> posiciones = new List<Posicion>();
-            for (int i = 0; i < exactpuntos.Count;i++ )
-            {
-                // The segments are joined in reader order, and no ORDER BY is applied, so the
-                // point order follows whatever order the query returns.
-                posiciones.AddRange(exactpuntos[i].puntos);
-            }
-            for (int i = 0; i < posiciones.Count; i++)
-            {
-                // The label is appended to, never reset, so the longitudes from the page's current
-                // state come first.
-                Label1.Text = Label1.Text + " " + posiciones[i].@long;
-            }
-
-
-            #region insertar puntos en tabla PuntoLinea
-
-            var calc = new DistanceCalculator();
-
-            double distanciaacumulado = 0;
-            // posiciones[0] is read before the try block, so a route with no RutaLinea rows throws
-            // here instead of showing the error label.
-            var ant = posiciones[0];
-            try
-            {
-                // Starts at 1 because each step measures from the previous point. The first point
-                // is never inserted, and every stored distance is the running total up to that
-                // point.
-                for (int i = 1; i < posiciones.Count; i++)
+                List<Posicion> posiciones = new List<Posicion>();
+                for (int i = 0; i < exactpuntos.Count;i++ )
                 {
-                    // CalcularDistancia is asked for kilometres and the result is scaled to
-                    // metres. For example, 0.25 km between two points adds 250 to the running
-                    // total.
-                    distanciaacumulado = distanciaacumulado + Convert.ToDouble(calc.CalcularDistancia(
-                   ant.lat,
-                   ant.@long,
-                   posiciones[i].lat,
-                   posiciones[i].@long,
-                   DistanceUnit.Kilometers) * 1000);
-                    ant = posiciones[i];
-
-                    SqlCommand cmd2 = new SqlCommand("ADD_PUNTO_LINEA", conexion);
-                    cmd2.CommandType = CommandType.StoredProcedure;
-
-                    cmd2.Parameters.Add("@latitud", SqlDbType.VarChar).Value = posiciones[i].lat;
-                    cmd2.Parameters.Add("@longitud", SqlDbType.VarChar).Value = posiciones[i].@long;
-                    // The running total in metres is passed as a VarChar parameter, so its text
-                    // form depends on the culture used to convert the double.
-                    cmd2.Parameters.Add("@distancia", SqlDbType.VarChar).Value = distanciaacumulado;
-                    cmd2.Parameters.Add("@RutaId", SqlDbType.Int).Value = Global.rutaId;
-                    cmd2.ExecuteNonQuery();
+                    // The segments are joined in reader order, and no ORDER BY is applied, so the
+                    // point order follows whatever order the query returns.
+                    posiciones.AddRange(exactpuntos[i].puntos);
                 }
+                for (int i = 0; i < posiciones.Count; i++)
+                {
+                    // The label is appended to, never reset, so the longitudes from the page's current
+                    // state come first.
+                    Label1.Text = Label1.Text + " " + posiciones[i].@long;
+                }
+
+
+                #region insertar puntos en tabla PuntoLinea
+
+                var calc = new DistanceCalculator();
+
+                double distanciaacumulado = 0;
+                try
+                {
+                    // A route with no RutaLinea rows has no posiciones[0], and shows the error label.
+                    var ant = posiciones[0];
+                    // Starts at 1 because each step measures from the previous point. The first point
+                    // is never inserted, and every stored distance is the running total up to that
+                    // point.
+                    for (int i = 1; i < posiciones.Count; i++)
+                    {
+                        // CalcularDistancia is asked for kilometres and the result is scaled to
+                        // metres. For example, 0.25 km between two points adds 250 to the running
+                        // total.
+                        distanciaacumulado = distanciaacumulado + Convert.ToDouble(calc.CalcularDistancia(
+                       ant.lat,
+                       ant.@long,
+                       posiciones[i].lat,
+                       posiciones[i].@long,
+                       DistanceUnit.Kilometers) * 1000);
+                        ant = posiciones[i];
+
+                        SqlCommand cmd2 = new SqlCommand("ADD_PUNTO_LINEA", conexion);
+                        cmd2.CommandType = CommandType.StoredProcedure;
+
+                        cmd2.Parameters.Add("@latitud", SqlDbType.VarChar).Value = posiciones[i].lat;
+                        cmd2.Parameters.Add("@longitud", SqlDbType.VarChar).Value = posiciones[i].@long;
+                        // The running total in metres is passed as a VarChar parameter, so its text
+                        // form depends on the culture used to convert the double.
+                        cmd2.Parameters.Add("@distancia", SqlDbType.VarChar).Value = distanciaacumulado;
+                        cmd2.Parameters.Add("@RutaId", SqlDbType.Int).Value = Global.rutaId;
+                        cmd2.ExecuteNonQuery();
+                    }
+                }
+                catch
+                {
+                    Label2.Text = "ERROR AL INSERTAR LAS POSICIONES!!";
+                }
+
+                #endregion
+
+
+
             }
-            catch
-            {
-                Label2.Text = "ERROR AL INSERTAR LAS POSICIONES!!";
-            }
-
-            #endregion
-
-
-
         }
 
         /// <summary>
@@ -281,10 +284,10 @@ namespace GEST_BUS
             for (int i = 1; bool_big; i++)
             {
                 posi = new Posicion();
-                // Unlike PrimerMediaMetrosStyle, the origin A and B are not added back, so these
-                // values are offsets, not absolute coordinates.
-                posi.lat = Math.Atan2((C - A), A) / Q1 * (-180d * 1E+15 * distancia / 1E+15 / 1000 / 6371 / R) * i;
-                posi.@long = Math.Atan2((D - B), D) / P1 * (-180 * 1E+15 * distancia / 1E+15 / 1000 / 6371 / R) * i;
+                // As in PrimerMediaMetrosStyle, the offsets are added to the origin A and B, so these
+                // values are positions on the leg.
+                posi.lat = (Math.Atan2((C - A), A) / Q1 * (-180d * 1E+15 * distancia / 1E+15 / 1000 / 6371 / R) * i) + A;
+                posi.@long = (Math.Atan2((D - B), D) / P1 * (-180 * 1E+15 * distancia / 1E+15 / 1000 / 6371 / R) * i) + B;
                 array.Add(posi);
 
                 // The loop ends at the first i where metros * i exceeds 500. For example, metros =
@@ -358,8 +361,8 @@ namespace GEST_BUS
         {
             List<Posicion> new_coordenadas = new List<Posicion>();
 
-            // Drops each point whose latitude equals the next point's latitude. The last point is
-            // never copied.
+            // Drops each point whose latitude equals the next point's latitude. The last point has
+            // no next one and is always kept.
             for (int i = 0; i < coordenadas.Count - 1; i++)
             {
                 if ((coordenadas[i]).lat != (coordenadas[i + 1]).lat)
@@ -368,15 +371,22 @@ namespace GEST_BUS
                 }
 
             }
+            if (coordenadas.Count > 0)
+            {
+                new_coordenadas.Add(coordenadas[coordenadas.Count - 1]);
+            }
 
             if (new_coordenadas.Count == 0)
             {
                 new_coordenadas = coordenadas;
             }
 
-            // This only changes the local parameter, so the caller's list keeps all of its
-            // entries.
-            coordenadas = new_coordenadas;
+            // The caller's list itself is left with the kept points.
+            if (new_coordenadas != coordenadas)
+            {
+                coordenadas.Clear();
+                coordenadas.AddRange(new_coordenadas);
+            }
 
         }
         static public string formatarTiempoEspacial(string latitud, string longitud)

@@ -16,7 +16,7 @@ namespace GEST_BUS
                 //Preparando la url final
                 string url = System.Configuration.ConfigurationManager.AppSettings["MapsApi"] + "geocode/json?sensor=true&region=es&address=";
                 //Recibiendo un objeto dinamico
-                dynamic result = new Uri(url + txtDestino.Text).GetDynamicJsonObject();
+                dynamic result = new Uri(url + HttpUtility.UrlEncode(txtDestino.Text)).GetDynamicJsonObject();
                 //Cogiendo las coordenadas del resultado y guardandolas en lat y lng
                 foreach (var results in result.results)
                 {

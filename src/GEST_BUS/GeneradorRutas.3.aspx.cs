@@ -27,13 +27,14 @@ namespace GEST_BUS
                     oLstPuntosPaso.Clear();
 
                     string url = System.Configuration.ConfigurationManager.AppSettings["MapsApi"] + "geocode/json?sensor=true&region=es&address=";
-                    url += txtPuntoPaso1.Text;
+                    url += HttpUtility.UrlEncode(txtPuntoPaso1.Text);
 
                     var json = new Uri(url).GetDynamicJsonObject();
+                    // An address that the geocoder does not find adds no stop.
+                    if (json.results.Count == 0) return;
 
                     RutaPuntosPaso pp = new RutaPuntosPaso();
-                    // The first geocoding result is taken as the waypoint; a reply with an empty
-                    // results array makes this indexing throw.
+                    // The first geocoding result is taken as the waypoint.
                     pp.latitud = Convert.ToString(json.results[0].geometry.location.lat);
                     pp.longitud = Convert.ToString(json.results[0].geometry.location.lng);
                     oLstPuntosPaso.Add(pp);

@@ -25,7 +25,9 @@ namespace GEST_BUS
                 string uri = System.Configuration.ConfigurationManager.AppSettings["MapsApi"] + "geocode/json?sensor=true&region=es&address=";
 
                 //Generamos el cliente web
-                dynamic googleApiResponse = new Uri(uri + txtPuntoPaso2.Text).GetDynamicJsonObject();
+                dynamic googleApiResponse = new Uri(uri + HttpUtility.UrlEncode(txtPuntoPaso2.Text)).GetDynamicJsonObject();
+                // An address that the geocoder does not find adds no stop.
+                if (googleApiResponse.results.Count == 0) return;
                 // The coordinates are kept as strings, converted from the first result only.
                 RutaPuntosPaso oPP = new RutaPuntosPaso();
                 oPP.latitud = Convert.ToString(googleApiResponse.results[0].geometry.location.lat);

@@ -25,9 +25,10 @@ namespace GEST_BUS
             {
 
                 string targetURI = System.Configuration.ConfigurationManager.AppSettings["MapsApi"] + "geocode/json?sensor=true&region=es&address=";
-                // The raw address text is appended to the query string without encoding. An empty
-                // results array makes results[0] throw.
-                dynamic wc = new Uri(targetURI + txtPuntoPaso3.Text).GetDynamicJsonObject();
+                // The address text is encoded into the query string. An address with no results
+                // adds no stop.
+                dynamic wc = new Uri(targetURI + HttpUtility.UrlEncode(txtPuntoPaso3.Text)).GetDynamicJsonObject();
+                if (wc.results.Count == 0) return;
                 RutaPuntosPaso puntopaso3 = new RutaPuntosPaso();
                 puntopaso3.latitud = Convert.ToString(wc.results[0].geometry.location.lat);
                 puntopaso3.longitud = Convert.ToString(wc.results[0].geometry.location.lng);

@@ -23,12 +23,12 @@ namespace GEST_BUS
             if (Page.IsPostBack)
             {
                 String uriBase = System.Configuration.ConfigurationManager.AppSettings["MapsApi"] + "geocode/json?sensor=true&region=es&address=";
-                // The raw field text is appended to the query string, so the first result of the
+                // The field text is encoded into the query string, and the first result of the
                 // geocoding response decides the stored point.
-                dynamic coordenadasPuntoPaso = new Uri(uriBase + txtPuntoPaso4.Text).GetDynamicJsonObject();
+                dynamic coordenadasPuntoPaso = new Uri(uriBase + HttpUtility.UrlEncode(txtPuntoPaso4.Text)).GetDynamicJsonObject();
+                // Only results[0] is read; an address with no results adds nothing to either list.
+                if (coordenadasPuntoPaso.results.Count == 0) return;
                 RutaPuntosPaso oRutaPuntosPaso = new RutaPuntosPaso();
-                // Only results[0] is read; an address with no results fails here before anything
-                // is added to either list.
                 oRutaPuntosPaso.latitud = Convert.ToString(coordenadasPuntoPaso.results[0].geometry.location.lat);
                 oRutaPuntosPaso.longitud = Convert.ToString(coordenadasPuntoPaso.results[0].geometry.location.lng);
                 // Coordinates and address text are added as a pair so both lists stay

@@ -21,11 +21,12 @@ namespace GEST_BUS
             if (Page.IsPostBack)
             {
                 string url = System.Configuration.ConfigurationManager.AppSettings["MapsApi"] + "geocode/json?sensor=true&region=es&address=";
-                // The address text goes into the query unencoded.
-                var googleApi = new Uri(url + txtPuntoPaso5.Text).GetDynamicJsonObject();
-                RutaPuntosPaso oPuntoPaso = new RutaPuntosPaso();
+                // The address text goes into the query encoded.
+                var googleApi = new Uri(url + HttpUtility.UrlEncode(txtPuntoPaso5.Text)).GetDynamicJsonObject();
                 // Only the first geocoding result is used; when the service returns no results,
-                // indexing results[0] throws.
+                // no stop is added.
+                if (googleApi.results.Count == 0) return;
+                RutaPuntosPaso oPuntoPaso = new RutaPuntosPaso();
                 oPuntoPaso.latitud = Convert.ToString(googleApi.results[0].geometry.location.lat);
                 oPuntoPaso.longitud = Convert.ToString(googleApi.results[0].geometry.location.lng);
                 oLstPuntosPaso.Add(oPuntoPaso);

@@ -20,8 +20,8 @@ namespace GEST_BUS
         /// <summary>
         /// List que almacena los distintos Puntos de Paso de la Ruta
         /// </summary>
-        private static List<RutaPuntosPaso> oLstPuntosPaso = new List<RutaPuntosPaso>();
-        private static int idRuta = 0;
+        private List<RutaPuntosPaso> oLstPuntosPaso { get { return (List<RutaPuntosPaso>)(Session["oLstPuntosPaso"] ?? (Session["oLstPuntosPaso"] = new List<RutaPuntosPaso>())); } }
+        private int idRuta = 0;
 
         public GeneradorRutas()
         {
@@ -32,11 +32,12 @@ namespace GEST_BUS
             if (this.Page.IsPostBack)
             {
                 string cCadena1 = System.Configuration.ConfigurationManager.AppSettings["MapsApi"] + "geocode/json?sensor=true&region=es&address=";
-                dynamic oCadenaDinamica = new Uri(cCadena1.ToString()+this.txtPuntoPaso6.Text).GetDynamicJsonObject();
+                dynamic oCadenaDinamica = new Uri(cCadena1.ToString()+HttpUtility.UrlEncode(this.txtPuntoPaso6.Text)).GetDynamicJsonObject();
+                // Only the first geocoding result is used. When the service returns no results,
+                // no stop is added.
+                if (oCadenaDinamica.results.Count == 0) return;
 
                 RutaPuntosPaso oRutaPuntosPaso = new RutaPuntosPaso();
-                // Only the first geocoding result is used. When the service returns no results,
-                // indexing results[0] throws.
                 oRutaPuntosPaso.latitud = Convert.ToString(oCadenaDinamica.results[0].geometry.location.lat);
                 oRutaPuntosPaso.longitud = Convert.ToString(oCadenaDinamica.results[0].geometry.location.lng);
                 // The point and its address text are appended together, so the same index in both

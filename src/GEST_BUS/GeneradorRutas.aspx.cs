@@ -13,18 +13,18 @@ namespace GEST_BUS
     public partial class GeneradorRutas : System.Web.UI.Page
     {
         //Punto Origen
-        static double latInicio;
+        double latInicio { get { return Convert.ToDouble(Session["latInicio"]); } set { Session["latInicio"] = value; } }
         /// <summary>
-        /// Static, so this value is shared by every request and user of the page, not per session.
+        /// Kept in the user's session, like the route's other values, so each user builds his own route.
         /// </summary>
-        static double lngInicio;
+        double lngInicio { get { return Convert.ToDouble(Session["lngInicio"]); } set { Session["lngInicio"] = value; } }
 
         //Punto Destino
-        static double latFinal;
-        static double lngFinal;
+        double latFinal { get { return Convert.ToDouble(Session["latFinal"]); } set { Session["latFinal"] = value; } }
+        double lngFinal { get { return Convert.ToDouble(Session["lngFinal"]); } set { Session["lngFinal"] = value; } }
 
         //CheckBox de Puntos de Paso
-        static List<string> oLstPuntosPasoString;
+        List<string> oLstPuntosPasoString { get { return (List<string>)Session["oLstPuntosPasoString"]; } set { Session["oLstPuntosPasoString"] = value; } }
 
 
         protected void Page_Load(object sender, EventArgs e)
@@ -44,7 +44,7 @@ namespace GEST_BUS
             {
                 string linkMaps = System.Configuration.ConfigurationManager.AppSettings["MapsApi"] + "geocode/json?sensor=true&region=es&address=";
 
-                dynamic json = (new Uri(linkMaps + txtOrigen.Text)).GetDynamicJsonObject();
+                dynamic json = (new Uri(linkMaps + HttpUtility.UrlEncode(txtOrigen.Text))).GetDynamicJsonObject();
 
                 // Every result gets a marker, but only the last one stays in latInicio and
                 // lngInicio. With no results, the previous origin is kept.

@@ -25,8 +25,8 @@ namespace GEST_BUS
         }
         /// <summary>
         /// Builds a Directions API URL from the session points (origen, destino, puntospaso), draws
-        /// each step's polyline and lists its instruction. Every error, including an empty routes
-        /// list, is swallowed silently.
+        /// each step's polyline and lists its instruction. An error, including an empty routes
+        /// list, is shown in the panel.
         /// </summary>
         protected void Button1_Click(object sender, EventArgs e)
         {
@@ -37,18 +37,18 @@ namespace GEST_BUS
                 if (Session["puntospaso"] == null)
                 {
                     googleDirectionsUrl = System.Configuration.ConfigurationManager.AppSettings["MapsApi"] + "directions/json?origin={0}&destination={1}&region=es&sensor=false&avoid=tolls";
-                    // Session values are formatted into the URL without encoding, so spaces or '&'
-                    // in them change the query.
+                    // Session values are encoded into the URL, so spaces or '&' in them stay part
+                    // of the address.
                     googleDirectionsUrl = string.Format(googleDirectionsUrl,
-                       Session["origen"], Session["destino"]);
+                       HttpUtility.UrlEncode((string)Session["origen"]), HttpUtility.UrlEncode((string)Session["destino"]));
                 }
                 else
                 {
-                    // The waypoints value is inserted exactly as stored; the API expects points
-                    // separated by '|'.
+                    // The waypoints value is encoded as stored; the API expects points separated
+                    // by '|'.
                     googleDirectionsUrl = System.Configuration.ConfigurationManager.AppSettings["MapsApi"] + "directions/json?origin={0}&destination={1}&waypoints={2}&region=es&sensor=false&avoid=tolls";
                     googleDirectionsUrl = string.Format(googleDirectionsUrl,
-                    Session["origen"], Session["destino"],Session["puntospaso"]);
+                    HttpUtility.UrlEncode((string)Session["origen"]), HttpUtility.UrlEncode((string)Session["destino"]), HttpUtility.UrlEncode((string)Session["puntospaso"]));
                 }
                 WebRequest request = WebRequest.Create(googleDirectionsUrl);
                 WebResponse respuesta = request.GetResponse();
@@ -56,11 +56,12 @@ namespace GEST_BUS
                 JavaScriptSerializer js = new JavaScriptSerializer();
 
                 string jsonText = responseStreamReader.ReadToEnd();
+                respuesta.Close();
                 Directions.RootObject dir = js.Deserialize<Directions.RootObject>(jsonText);
-                if (dir != null)
+                if (dir != null && dir.routes.Count > 0)
                 {
                     // Only the first route is used. A status other than OK gives an empty routes
-                    // list, which throws here and is swallowed.
+                    // list, which is reported below.
                     for (int i = 0; i < dir.routes[0].legs.Count; i++)
                     {
                         for (int j = 0; j < dir.routes[0].legs[i].steps.Count; j++)
@@ -91,7 +92,7 @@ namespace GEST_BUS
             }
             catch (Exception ex)
             {
-                
+                Panel1.Controls.Add(new Label { Text = ex.Message });
             }
         }
 

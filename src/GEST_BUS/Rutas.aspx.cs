@@ -2,6 +2,7 @@ using GEST_BUS.GestorFlotas;
 using Newtonsoft.Json.Linq;
 using Subgurim.Controles;
 using System;
+using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Dynamic;
@@ -29,7 +30,7 @@ namespace GEST_BUS
             //////////////////INICIALIZAMOS LAS CORDENADAS DE ORIGEN ////////////////////////
 
             string url = System.Configuration.ConfigurationManager.AppSettings["MapsApi"] + "geocode/json?sensor=true&address=";
-            url += this.txtOrigen.Text;
+            url += HttpUtility.UrlEncode(this.txtOrigen.Text);
             dynamic results = new Uri(url).GetDynamicJsonObject();
             // Each match returned for the address gives its own lat and lng, which only live
             // inside one pass of the loop.
@@ -42,7 +43,7 @@ namespace GEST_BUS
             }
 
             string url2 = System.Configuration.ConfigurationManager.AppSettings["MapsApi"] + "geocode/json?sensor=true&address=";
-            url2 += this.txtDestino.Text;
+            url2 += HttpUtility.UrlEncode(this.txtDestino.Text);
             dynamic results2 = new Uri(url2).GetDynamicJsonObject();
             foreach (dynamic result in results2.results)
             {
