@@ -18,7 +18,7 @@ namespace Tests
             Assert.Equal(2, o.results.Count);
             Assert.Equal(new List<string> { "x", "y" }, o.tags.ToList());
             Assert.Null(o.missing);
-            Assert.Equal(true, o["missing"]);
+            Assert.Null(o["missing"]);
             List<object> vistos = new List<object>();
             foreach (dynamic r in o.results) vistos.Add(r);
             Assert.Equal(2, vistos.Count);

@@ -17,8 +17,8 @@ namespace DemoGeocoding
         /// </summary>
         private object _object;
         /// <summary>
-        /// Enumeration position shared by every enumerator handed out, since the instance is its
-        /// own enumerator; -1 means before the first element.
+        /// Enumeration position of this wrapper when it serves as an enumerator; -1 means before
+        /// the first element.
         /// </summary>
         private int _index = -1;
 
@@ -54,7 +54,7 @@ namespace DemoGeocoding
 
         /// <summary>
         /// The key goes through SelectToken, so dotted paths like "a.b" reach nested values. A
-        /// missing key yields true, not null, so callers cannot tell absence from a JSON true.
+        /// missing key yields null, as a missing member does.
         /// </summary>
         public object this[string s]
         {
@@ -62,7 +62,7 @@ namespace DemoGeocoding
             {
                 JObject ret = _object as JObject;
                 var jToken = ret.SelectToken(s);
-                if (jToken == null) return true;
+                if (jToken == null) return null;
                 // Leaf values come back unwrapped through GetValue; objects and arrays come back
                 // wrapped so dynamic access can keep going.
                 if (jToken is JValue) return GetValue(jToken);
@@ -119,8 +119,7 @@ namespace DemoGeocoding
                 return true;
             }
 
-            // Object lookup works like the string indexer, except a missing member leaves result
-            // null instead of true.
+            // Object lookup works like the string indexer: a missing member leaves result null.
             JObject ret = _object as JObject;
 
             var jToken = ret.SelectToken(binder.Name);
@@ -136,13 +135,13 @@ namespace DemoGeocoding
         }
 
         /// <summary>
-        /// Resets and returns this, so two loops running over one instance at once share one
-        /// cursor.
+        /// Resets this and returns a new wrapper of the same token with its own cursor, so two
+        /// loops running over one instance at once do not share one.
         /// </summary>
         public IEnumerator GetEnumerator()
         {
             _index = -1;
-            return this; // our class implements both IEnumerable and IEnumerator
+            return new JsonObject(_object); // our class implements both IEnumerable and IEnumerator
         }
 
         public object Current

@@ -16,7 +16,7 @@ namespace GEST_BUS.Model
         /// </summary>
         private object _object;
         /// <summary>
-        /// Shared cursor, because the instance is its own enumerator; -1 means before the first
+        /// Cursor of this wrapper when it serves as an enumerator; -1 means before the first
         /// element.
         /// </summary>
         private int _index = -1;
@@ -51,7 +51,7 @@ namespace GEST_BUS.Model
         }
 
         /// <summary>
-        /// Uses SelectToken, so dotted paths work. A missing key yields true rather than null.
+        /// Uses SelectToken, so dotted paths work. A missing key yields null.
         /// </summary>
         public object this[string s]
         {
@@ -59,7 +59,7 @@ namespace GEST_BUS.Model
             {
                 JObject ret = _object as JObject;
                 var jToken = ret.SelectToken(s);
-                if (jToken == null) return true;
+                if (jToken == null) return null;
                 // Leaves come back unwrapped through GetValue; containers come back wrapped.
                 if (jToken is JValue) return GetValue(jToken);
                 return new JsonObject(jToken);
@@ -113,7 +113,7 @@ namespace GEST_BUS.Model
                 return true;
             }
 
-            // A missing member leaves result null, unlike the indexer, which returns true.
+            // A missing member leaves result null, as the indexer returns null.
             JObject ret = _object as JObject;
 
             var jToken = ret.SelectToken(binder.Name);
@@ -129,13 +129,13 @@ namespace GEST_BUS.Model
         }
 
         /// <summary>
-        /// Returns this, so nested or simultaneous loops over one instance interfere with each
-        /// other.
+        /// Returns a new wrapper of the same token, so nested or simultaneous loops over one
+        /// instance each have their own cursor.
         /// </summary>
         public IEnumerator GetEnumerator()
         {
             _index = -1;
-            return this; // our class implements both IEnumerable and IEnumerator
+            return new JsonObject(_object); // our class implements both IEnumerable and IEnumerator
         }
 
         public object Current

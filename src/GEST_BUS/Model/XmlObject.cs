@@ -35,6 +35,12 @@ namespace GEST_BUS.Model
             {
                 var elementNode = elem.ElementAt(0);
                 var jElemName = elementNode.Name.LocalName;
+                // A child named like an attribute goes under the name with underscores added, as
+                // the text does under "Value".
+                while (jo[jElemName] != null)
+                {
+                    jElemName = "_" + jElemName;
+                }
                 if (elem.Count() > 1)
                 {
                     var jArray = new JArray();
