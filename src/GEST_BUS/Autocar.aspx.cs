@@ -57,14 +57,14 @@ namespace GEST_BUS
         {
             try
             {
-                Session["IdAutocar"] = Convert.ToInt32(((ImageButton)sender).CommandArgument);
-                Session["Editar"] = true;
-
                 List<object> lista = oServicio.Get_Autocar(Convert.ToInt32(((ImageButton)sender).CommandArgument)).ToList();
                 txtMatricula.Text = lista[0].ToString();
                 txtModelo.Text = lista[2].ToString();
                 txtNumPolizaSeguro.Text = lista[3].ToString();
                 txtAseguradora.Text = lista[4].ToString();
+                // Edit mode is set only once the coach has been loaded.
+                Session["IdAutocar"] = Convert.ToInt32(((ImageButton)sender).CommandArgument);
+                Session["Editar"] = true;
             }
             catch (Exception ex)
             {

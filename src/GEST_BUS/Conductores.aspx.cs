@@ -56,10 +56,6 @@ namespace GEST_BUS
         {
             try
             {
-                Session["Editar"] = true;
-
-                Session["IdUsuario"] = Convert.ToInt32(((Button)sender).CommandArgument);
-
                 List<object> oUsuario = oServicio.Get_Usuario(Convert.ToInt32(((Button)sender).CommandArgument)).ToList();
 
                 if (oUsuario[1] != null)
@@ -104,6 +100,10 @@ namespace GEST_BUS
                 if (oUsuario[14] != null)
                     checkAdmin.Checked = (bool)oUsuario[14];
 
+                // Edit mode is set only once the user has been loaded.
+                Session["Editar"] = true;
+
+                Session["IdUsuario"] = Convert.ToInt32(((Button)sender).CommandArgument);
             }
             catch
             {
