@@ -39,8 +39,7 @@ namespace GEST_BUS
                     pp.longitud = Convert.ToString(json.results[0].geometry.location.lng);
                     oLstPuntosPaso.Add(pp);
 
-                    String sPP = txtPuntoPaso1.Text;
-                    oLstPuntosPasoString.Add(sPP);
+                    oLstPuntosPasoString.Add(txtPuntoPaso1.Text);
 
                     pintarPP(json.results[0].geometry.location.lat, json.results[0].geometry.location.lng);
 

@@ -27,14 +27,14 @@ namespace GEST_BUS
                 string targetURI = System.Configuration.ConfigurationManager.AppSettings["MapsApi"] + "geocode/json?sensor=true&region=es&address=";
                 // The address text is encoded into the query string. An address with no results
                 // adds no stop.
-                dynamic wc = new Uri(targetURI + HttpUtility.UrlEncode(txtPuntoPaso3.Text)).GetDynamicJsonObject();
-                if (wc.results.Count == 0) return;
+                dynamic json = new Uri(targetURI + HttpUtility.UrlEncode(txtPuntoPaso3.Text)).GetDynamicJsonObject();
+                if (json.results.Count == 0) return;
                 RutaPuntosPaso puntopaso3 = new RutaPuntosPaso();
-                puntopaso3.latitud = Convert.ToString(wc.results[0].geometry.location.lat);
-                puntopaso3.longitud = Convert.ToString(wc.results[0].geometry.location.lng);
+                puntopaso3.latitud = Convert.ToString(json.results[0].geometry.location.lat);
+                puntopaso3.longitud = Convert.ToString(json.results[0].geometry.location.lng);
                 oLstPuntosPaso.Add(puntopaso3);
                 oLstPuntosPasoString.Add(txtPuntoPaso3.Text);
-                pintarPP(wc.results[0].geometry.location.lat, wc.results[0].geometry.location.lng);
+                pintarPP(json.results[0].geometry.location.lat, json.results[0].geometry.location.lng);
                 // The fourth field is shown only after the third point has been stored and drawn.
                 txtPuntoPaso4.Visible = true;
 

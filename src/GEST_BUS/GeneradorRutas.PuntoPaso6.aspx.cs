@@ -31,22 +31,22 @@ namespace GEST_BUS
         {
             if (this.Page.IsPostBack)
             {
-                string cCadena1 = System.Configuration.ConfigurationManager.AppSettings["MapsApi"] + "geocode/json?sensor=true&region=es&address=";
-                dynamic oCadenaDinamica = new Uri(cCadena1.ToString()+HttpUtility.UrlEncode(this.txtPuntoPaso6.Text)).GetDynamicJsonObject();
+                string url = System.Configuration.ConfigurationManager.AppSettings["MapsApi"] + "geocode/json?sensor=true&region=es&address=";
+                dynamic json = new Uri(url+HttpUtility.UrlEncode(this.txtPuntoPaso6.Text)).GetDynamicJsonObject();
                 // Only the first geocoding result is used. When the service returns no results,
                 // no stop is added.
-                if (oCadenaDinamica.results.Count == 0) return;
+                if (json.results.Count == 0) return;
 
                 RutaPuntosPaso oRutaPuntosPaso = new RutaPuntosPaso();
-                oRutaPuntosPaso.latitud = Convert.ToString(oCadenaDinamica.results[0].geometry.location.lat);
-                oRutaPuntosPaso.longitud = Convert.ToString(oCadenaDinamica.results[0].geometry.location.lng);
+                oRutaPuntosPaso.latitud = Convert.ToString(json.results[0].geometry.location.lat);
+                oRutaPuntosPaso.longitud = Convert.ToString(json.results[0].geometry.location.lng);
                 // The point and its address text are appended together, so the same index in both
                 // lists refers to the same waypoint. Keep these two adds paired.
                 oLstPuntosPaso.Add(oRutaPuntosPaso);
                 oLstPuntosPasoString.Add(txtPuntoPaso6.Text);
                 // The map receives the raw lat/lng values, while the stored point keeps them as
                 // strings.
-                pintarPP(oCadenaDinamica.results[0].geometry.location.lat, oCadenaDinamica.results[0].geometry.location.lng);
+                pintarPP(json.results[0].geometry.location.lat, json.results[0].geometry.location.lng);
             }
         }//protected void txtPuntoPaso6_TextChanged(object sender, EventArgs e)    
     }//public partial class GeneradorRutas : System.Web.UI.Page
