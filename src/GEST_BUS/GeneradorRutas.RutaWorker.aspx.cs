@@ -109,12 +109,12 @@ namespace GEST_BUS
                         // CalcularDistancia is asked for kilometres and the result is scaled to
                         // metres. For example, 0.25 km between two points adds 250 to the running
                         // total.
-                        distanciaacumulado = distanciaacumulado + Convert.ToDouble(calc.CalcularDistancia(
+                        distanciaacumulado = distanciaacumulado + calc.CalcularDistancia(
                        ant.lat,
                        ant.@long,
                        posiciones[i].lat,
                        posiciones[i].@long,
-                       DistanceUnit.Kilometers) * 1000);
+                       DistanceUnit.Kilometers) * 1000;
                         ant = posiciones[i];
 
                         SqlCommand cmd2 = new SqlCommand("ADD_PUNTO_LINEA", conexion);
@@ -162,12 +162,12 @@ namespace GEST_BUS
                 
                 if (i == 0)
                 {
-                    results = results + Convert.ToDouble(calc.CalcularDistancia(
+                    results = results + calc.CalcularDistancia(
                     origen.lat,
                     origen.@long,
                     (WayPoints[i]).lat,
                     (WayPoints[i]).@long,
-                    DistanceUnit.Kilometers) * 1000);
+                    DistanceUnit.Kilometers) * 1000;
                 
                     // When results equals metros exactly, neither this branch nor the next one
                     // runs for the first waypoint.
@@ -194,12 +194,12 @@ namespace GEST_BUS
                             {
                                 break;
                             }
-                            results2 = results2 + Convert.ToDouble(calc.CalcularDistancia(
-                              Convert.ToDouble(tempArray[t].lat),
-                              Convert.ToDouble(tempArray[t].@long),
-                              Convert.ToDouble(tempArray[t + 1].lat),
-                              Convert.ToDouble(tempArray[t + 1].@long),
-                              DistanceUnit.Kilometers) * 1000);
+                            results2 = results2 + calc.CalcularDistancia(
+                              tempArray[t].lat,
+                              tempArray[t].@long,
+                              tempArray[t + 1].lat,
+                              tempArray[t + 1].@long,
+                              DistanceUnit.Kilometers) * 1000;
                         }
 
                         if (results2 < metros)
@@ -219,12 +219,12 @@ namespace GEST_BUS
                 }
                 else
                 {
-                    results = results + Convert.ToDouble(calc.CalcularDistancia(
+                    results = results + calc.CalcularDistancia(
                     (WayPoints[i - 1]).lat,
                     (WayPoints[i - 1]).@long,
                     (WayPoints[i]).lat,
                     (WayPoints[i]).@long,
-                    DistanceUnit.Kilometers) * 1000);
+                    DistanceUnit.Kilometers) * 1000;
 
                     if (results >= metros)
                     {
@@ -261,8 +261,8 @@ namespace GEST_BUS
         static public List<Posicion> MedioMetrosStyle(Posicion AA, Posicion BB, double metros, double distancia)
         {
             var array = new List<Posicion>();
-            var A = Convert.ToDouble(AA.lat); //Latitude
-            var B = Convert.ToDouble(AA.@long); //Longitude
+            var A = AA.lat; //Latitude
+            var B = AA.@long; //Longitude
 
             var P1 = Math.Atan2(B, A);
             var Q1 = Math.Atan2(-B, A);
@@ -275,8 +275,8 @@ namespace GEST_BUS
 
             var R = 6371000;
 
-            var C = Convert.ToDouble(BB.lat);
-            var D = Convert.ToDouble(BB.@long);
+            var C = BB.lat;
+            var D = BB.@long;
 
             Posicion posi;
             var bool_big = true;
@@ -304,13 +304,13 @@ namespace GEST_BUS
         static public List<Posicion> PrimerMediaMetrosStyle(Posicion AA, Posicion BB, double metros, double distancia)
         {
             List<Posicion> array = new List<Posicion>();
-            double A = Convert.ToDouble(AA.lat); //latitude
-            double B = Convert.ToDouble(AA.@long); //longitude
+            double A = AA.lat; //latitude
+            double B = AA.@long; //longitude
 
             double P1 = Math.Atan2(B, A);
             double Q1 = Math.Atan2(-B, A);
 
-            if (Convert.ToDouble(BB.@long) >= 0)
+            if (BB.@long >= 0)
             {
                 P1 = P1 + Math.PI;
                 Q1 = Q1 + Math.PI;
@@ -322,8 +322,8 @@ namespace GEST_BUS
             double R = 6371000;
 
             //其他点经纬度
-            double C = Convert.ToDouble(BB.lat);
-            double D = Convert.ToDouble(BB.@long);
+            double C = BB.lat;
+            double D = BB.@long;
             Posicion posi;
 
             // The last point's step is scaled by the distance left beyond metros, divided by 500.
@@ -428,11 +428,10 @@ namespace GEST_BUS
         public List<Posicion> getOrigen(List<Posicion> puntos,Posicion origen)
         {
             double distmenor = 9999999999999999;
-            Global ob = new Global();
             List<Posicion> primerPuntos = new List<Posicion>();
             for (int i = 0; i < puntos.Count; i++ )
             {
-                var distnew = new DistanceCalculator().CalcularDistancia(Convert.ToDouble(puntos[i].lat), Convert.ToDouble(puntos[i].@long), Convert.ToDouble(origen.lat), Convert.ToDouble(origen.@long), DistanceUnit.Kilometers);
+                var distnew = new DistanceCalculator().CalcularDistancia(puntos[i].lat, puntos[i].@long, origen.lat, origen.@long, DistanceUnit.Kilometers);
                 if (distnew < distmenor)
                 {
                     primerPuntos.Clear();
@@ -450,11 +449,10 @@ namespace GEST_BUS
         public List<Posicion> getDestino(List<Posicion> puntos, Posicion destino)
         {
             double distmenor = 9999999999999999;
-            Global ob = new Global();
             List<Posicion> primerPuntos = new List<Posicion>();
             for (int i = 0; i < puntos.Count; i++)
             {
-                var distnew = new DistanceCalculator().CalcularDistancia(Convert.ToDouble(puntos[i].lat), Convert.ToDouble(puntos[i].@long), Convert.ToDouble(destino.lat), Convert.ToDouble(destino.@long), DistanceUnit.Kilometers);
+                var distnew = new DistanceCalculator().CalcularDistancia(puntos[i].lat, puntos[i].@long, destino.lat, destino.@long, DistanceUnit.Kilometers);
                 if (distnew < distmenor)
                 {
                     primerPuntos.Clear();
