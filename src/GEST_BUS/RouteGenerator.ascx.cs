@@ -135,7 +135,7 @@ namespace GEST_BUS
                     do
                     {
                         // A chunk value of 32 or more means more chunks follow for this number.
-                        next5bits = (int)polylinechars[index++] - 63;
+                        next5bits = polylinechars[index++] - 63;
 
                         sum |= (next5bits & 31) << shifter;
 
@@ -162,7 +162,7 @@ namespace GEST_BUS
                     do
                     {
 
-                        next5bits = (int)polylinechars[index++] - 63;
+                        next5bits = polylinechars[index++] - 63;
 
                         sum |= (next5bits & 31) << shifter;
 
@@ -180,9 +180,9 @@ namespace GEST_BUS
 
                     // Coordinates accumulate as deltas in integer units of 1e-5 degree; dividing
                     // gives degrees.
-                    p.Latitude = Convert.ToDouble(currentLat) / 100000.0;
+                    p.Latitude = currentLat / 100000.0;
 
-                    p.Longitude = Convert.ToDouble(currentLng) / 100000.0;
+                    p.Longitude = currentLng / 100000.0;
 
                     poly.Add(p);
                 }

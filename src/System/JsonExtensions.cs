@@ -18,7 +18,7 @@ namespace System
                 // A browser User-Agent is sent because some services reject requests that have
                 // none.
                 webClient.Headers["User-Agent"] = "Mozilla/4.0 (compatible; MSIE 7.0; Windows NT 5.1; .NET CLR 2.0.50727; .NET4.0C; .NET4.0E)";
-                return (JsonObject)JsonObject.GetDynamicJsonObject(webClient.DownloadString(uri.ToString()));
+                return JsonObject.GetDynamicJsonObject(webClient.DownloadString(uri.ToString()));
             }
         }
     }
