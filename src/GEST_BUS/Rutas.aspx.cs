@@ -39,7 +39,7 @@ namespace GEST_BUS
                 dynamic geometry = result.geometry;
                 dynamic location = geometry.location;
                 double lat = location.lat;
-                double log = location.lng;
+                double lng = location.lng;
             }
 
             string url2 = System.Configuration.ConfigurationManager.AppSettings["MapsApi"] + "geocode/json?sensor=true&address=";
@@ -50,7 +50,7 @@ namespace GEST_BUS
                 dynamic geometry = result.geometry;
                 dynamic location = geometry.location;
                 double lat = location.lat;
-                double log = location.lng;
+                double lng = location.lng;
             }
 
             // Directions are worked out from the current text of the two boxes when bt_Go is
